@@ -202,7 +202,9 @@ public static class Program
 		Add<clickToShowMarginAndThenAlign>(Make("MarginAlign"));
 		Add<clickToShowRules>(Make("Rules"));
 		Add<clicktoloadinterstitial>(Make("Interstitial"));
-		Add<testmove>(Make("Mover"));
+		GameObject mover = Make("Mover");
+		Add<SphereCollider>(mover);
+		Add<testmove>(mover);
 		Make("Point1", "point1", -5);
 		Make("Point2", "point2", 5);
 		Add<testtouch>(Make("Touch"));

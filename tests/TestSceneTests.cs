@@ -23,7 +23,6 @@ public class TestSceneTests : HostTest
 	[Fact]
 	public void TheInterstitialLoadsShowsAndToastsWhenOpened()
 	{
-		Do("wait 0.1");
 		Assert.Contains("interstitial loaded\ninterstitial shown\njava admob.admob(this text show when AdOpened, 1)", Do("tap Interstitial"));
 	}
 

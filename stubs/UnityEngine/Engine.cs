@@ -67,20 +67,21 @@ public static class Engine
 		routines.Add(routine);
 	}
 
-	// Physics runs before Update, as in Unity, so that a position set in Update is the one shown.
+	// As in Unity, Start comes before the frame's taps, and physics before Update, so that a tap in a
+	// scene's first frame finds its scripts started and a position set in Update is the one shown.
 	public static void Frame(float seconds)
 	{
 		frame++;
 		Time.deltaTime = seconds * Time.timeScale;
 		time += Time.deltaTime;
 		Drawing.Clear();
-		TapOn?.Send("OnMouseDown");
-		TapOn?.Send("OnClick");
 		foreach (Component component in Components(false))
 		{
 			component.started = true;
 			component.Send("Start", null);
 		}
+		TapOn?.Send("OnMouseDown");
+		TapOn?.Send("OnClick");
 		Components(true).OfType<Rigidbody>().ToList().ForEach(body => body.Move());
 		Components(true).ForEach(component => component.Send("Update", null));
 		foreach (Routine routine in routines.ToList())
