@@ -67,7 +67,8 @@ public class GameOverTests : HostTest
 	[Fact]
 	public void TheBestScoreOutlivesTheHostAndShowsAsBest()
 	{
-		Console.SetIn(new StringReader("click 640 300\nwait 15\n"));
+		// Paused (or over) before the end of input, so that no sheep scores after the best is taken.
+		Console.SetIn(new StringReader("click 640 300\nwait 15\nclick 1080 30\nwait 3\n"));
 		Program.Main(new[] { "1" });
 		int best = int.Parse(Regex.Matches(Printed(), @"Label scoreg \(15, 5, 150, 150\) (\d+)").Last().Groups[1].Value);
 		Assert.True(best > 0);
