@@ -94,9 +94,9 @@ public static class Program
 	}
 
 	// A prefab: built and deactivated, so that only its clones run.
-	static GameObject Prefab(string name, string tag = "Untagged", float x = 0, float y = 0, float z = 0)
+	static GameObject Prefab(string name, string tag = "Untagged")
 	{
-		GameObject prefab = Make(name, tag, x, y, z);
+		GameObject prefab = Make(name, tag);
 		prefab.SetActive(false);
 		return prefab;
 	}
@@ -140,8 +140,7 @@ public static class Program
 		Add<deathsound>(death);
 		death.SetActive(false);
 
-		// The sheep prefab stands at a start point, where sozdanie puts it for every later clone.
-		GameObject sheep = Prefab("Sheep", "sheep", 0, 1.2f, 20), dog = Prefab("Dog", "doplife"), bomb = Prefab("Bomb", "bomba"), particles = Prefab("Particles");
+		GameObject sheep = Prefab("Sheep", "sheep"), dog = Prefab("Dog", "doplife"), bomb = Prefab("Bomb", "bomba"), particles = Prefab("Particles");
 		Add<SphereCollider>(sheep);
 		Add<test1>(sheep);
 		Add<FixSheep>(sheep).part = particles.transform;

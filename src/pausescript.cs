@@ -45,7 +45,6 @@ public class pausescript : MonoBehaviour {
 			// Scale stays above zero so WaitForSeconds, which counts scaled time, still advances:
 			// each 0.0001 scaled-second wait in afterpause takes about one real second.
 			Time.timeScale = 0.0001f;
-			StartCoroutine ("afterpause");
 		}
 		if (pause){
 			effect = true;
@@ -53,6 +52,7 @@ public class pausescript : MonoBehaviour {
 			if (Input.GetKeyDown (KeyCode.Mouse0)) {
 				timertime = true;
 				pause = false;
+				StartCoroutine ("afterpause");
 			}
 				}
 

@@ -10,12 +10,11 @@ public class sozdanie : MonoBehaviour {
 	public Transform finistart2;
 
 	void Start () {
-		StartCoroutine(Create1 ());
-
 		allstart2 = GameObject.FindGameObjectsWithTag("start");
 		// Range(0,6) picks index 0 to 5, so at least six objects tagged "start" must exist.
 		finistart2 = allstart2[Random.Range(0,6)].transform;
 		player.transform.position = finistart2.position;
+		StartCoroutine(Create1 ());
 	}
 
 	

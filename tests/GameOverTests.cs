@@ -91,6 +91,12 @@ public class GameOverTests : HostTest
 		Assert.InRange(Engine.GameTime - stopped, 0, 0.001);
 		Assert.Contains("Button skin (1060, 5, 50, 50)", Do("wait 1"));
 		Assert.Equal(1, Time.timeScale);
+		// A pause taken as soon as the button is back stays a pause.
+		Do("click 1080 30", "wait 0.5", "click 640 300");
+		Until(() => Engine.Drawing.Exists(line => line.StartsWith("Button skin (1060")), 3);
+		string again = Do("click 1080 30", "wait 0.5");
+		Assert.Equal(0, Time.timeScale);
+		Assert.DoesNotContain("Button skin", again.Substring(again.LastIndexOf("time")));
 	}
 
 	[Fact]
