@@ -17,7 +17,7 @@ public class Ultimate : MonoBehaviour
 	public AudioClip sheepbomb;
 	
 	
-	void BobmCreate()
+	void BombCreate()
 	{   
 		if(knopka == true)
 		{
@@ -74,7 +74,7 @@ public class Ultimate : MonoBehaviour
 		// are then reset for the next cycle.
 		if(superudar == true && knopka == true)
 		{
-			BobmCreate();
+			BombCreate();
 			superudar = false;
 			currenttime = 0;
 			knopka = false;
