@@ -7,7 +7,7 @@ public class Toast {
    
    public static void showText(string message , int duration){
        // The only effect is constructing the Java object with the message and duration.
-       AndroidJavaObject jo = new AndroidJavaObject("admob.admob" , message , duration);
+       new AndroidJavaObject("admob.admob" , message , duration);
    }
 
 }
