@@ -94,9 +94,9 @@ public class GameOverTests : HostTest
 		// A pause taken as soon as the button is back stays a pause.
 		Do("click 1080 30", "wait 0.5", "click 640 300");
 		Until(() => Engine.Drawing.Exists(line => line.StartsWith("Button skin (1060")), 3);
-		string again = Do("click 1080 30", "wait 0.5");
+		Do("click 1080 30", "wait 0.5");
 		Assert.Equal(0, Time.timeScale);
-		Assert.DoesNotContain("Button skin", again.Substring(again.LastIndexOf("time")));
+		Assert.DoesNotContain(Engine.Drawing, line => line.StartsWith("Button skin"));
 	}
 
 	[Fact]
